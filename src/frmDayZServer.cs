@@ -1,0 +1,274 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using System.Threading;
+using System.IO;
+using System.Diagnostics;
+
+namespace DayZLast_Server
+{
+    public partial class frmDayZServer : Form
+    {
+        /// <summary>
+        /// Order matters: the profile path must be resolved before SetServerInfo and the timestamp
+        /// read, since both read lblFileNamePath.Text.
+        /// </summary>
+        public frmDayZServer()
+        {
+            InitializeComponent();
+
+            FileLocationExists();
+            SetServerInfo();
+
+            lblTimeStamp.Text = (System.IO.File.GetLastWriteTime(lblFileNamePath.Text).ToString());
+
+            // The watcher fires only for <UserName>.DayZProfile in Documents\DayZ, even if a
+            // different file was chosen in the dialog.
+            CreateFileWatcher(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\DayZ");
+        }
+
+        /// <summary>
+        /// Function to update server information in main thread
+        /// </summary>
+        /// <param name="text">The server name string</param>
+        private void SetServerText(string text)
+        {
+            // Called from both the UI thread and the watcher thread; Invoke re-enters this method
+            // on the UI thread where InvokeRequired is false.
+            if (this.lblServerName.InvokeRequired)
+            {
+                SetTextCallback d = new SetTextCallback(SetServerText);
+                this.Invoke(d, new object[] { text });
+            }
+            else
+            {
+                this.lblServerName.Text = text;
+            }
+        }
+
+        /// <summary>
+        /// Function to update last file date information in main thread
+        /// </summary>
+        /// <param name="text">The file info string</param>
+        private void SetTimeText(string text)
+        {
+            if (this.lblTimeStamp.InvokeRequired)
+            {
+                SetTextCallback d = new SetTextCallback(SetTimeText);
+                this.Invoke(d, new object[] { text });
+            }
+            else
+            {
+                this.lblTimeStamp.Text = text;
+            }
+        }
+
+        /// <summary>
+        /// Function to update server IP and port information in main thread
+        /// </summary>
+        /// <param name="text">The server IP and port string</param>
+        private void SetIPText(string text)
+        {
+            if (this.lblServerIP.InvokeRequired)
+            {
+                SetTextCallback d = new SetTextCallback(SetIPText);
+                this.Invoke(d, new object[] { text });
+            }
+            else
+            {
+                this.lblServerIP.Text = text;
+            }
+        }
+
+        private delegate void SetTextCallback(string text);
+
+        private void SetFileLocation()
+        {
+            string szDayZLocation = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\DayZ";
+
+            OpenFileDialog openDayZProfile = new OpenFileDialog();
+
+            openDayZProfile.Title = "Locate your DayZ profile";
+            openDayZProfile.InitialDirectory = szDayZLocation;
+            openDayZProfile.Filter = "DayZ Profile (*.DayZProfile)|*.DayZProfile";
+            openDayZProfile.FilterIndex = 2;
+            openDayZProfile.RestoreDirectory = false;
+
+            // On Cancel the label keeps its previous value, possibly "No File Set".
+            if (openDayZProfile.ShowDialog() == DialogResult.OK)
+            {
+                lblFileNamePath.Text = openDayZProfile.FileName;
+            }
+        }
+
+        private void WriteServerLog(string szText)
+        {
+            if (!File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\DayZ\\DayZServer.log"))
+                File.Create(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\DayZ\\DayZServer.log").Close();
+
+            try
+            {
+                FileStream fileStream = new FileStream(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\DayZ\\DayZServer.log", FileMode.Open, FileAccess.Write, FileShare.ReadWrite);
+                StreamWriter streamWriter = new StreamWriter(fileStream);
+
+                // Writing starts at offset 0 without truncation, so text overwrites the start of
+                // the log and any longer old content stays after it.
+                streamWriter.BaseStream.Seek(0, SeekOrigin.Begin);
+                streamWriter.WriteLine(szText);
+
+                streamWriter.Close();
+                fileStream.Close();
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+            }
+        }
+
+        private void FileLocationExists()
+        {
+            string szProfileFile = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\DayZ\\" + Environment.UserName + ".DayZProfile";
+
+            if (System.IO.File.Exists(szProfileFile))
+            {
+                lblFileNamePath.Text = szProfileFile;
+            }
+            else
+            {
+                SetFileLocation();
+            }
+
+        }
+
+        private void SetServerInfo()
+        {
+            try
+            {
+                // The profile is read through a copy named temp.txt beside it, so the game's own
+                // file is not held open while this reads it. The copy path is built by replacing
+                // the user-name file name, so a profile picked by hand under another name maps to
+                // itself and the copy overwrites the source.
+                File.Copy(lblFileNamePath.Text, lblFileNamePath.Text.Replace(Environment.UserName + ".DayZProfile", "temp.txt"), true);
+
+                string line;  // Read and process lines from the file until the end of the 
+                // file is reached.
+                StreamReader tempFile = new StreamReader(lblFileNamePath.Text.Replace(Environment.UserName + ".DayZProfile", "temp.txt"));
+                while ((line = tempFile.ReadLine()) != null)
+                {
+                    // Lines shorter than 18 chars are skipped so both Substring(0, 17) probes stay
+                    // in range; a shorter line would throw and the empty catch would silently end
+                    // the whole update.
+                    if (line.Length >= 18)
+                    {
+                        if (line.Substring(0, 13) == "lastMPServer=")
+                        {
+                            string trimmedIP = line.Replace(line.Substring(0, 13), "");
+
+                            SetIPText(trimmedIP.Substring(1, trimmedIP.Length - 3).ToString());
+                        }
+                        // Checked independently of the lastMPServer= test; the two keys differ at
+                        // character 13, so one line never matches both.
+                        if (line.Substring(0, 17) == "lastMPServerName=")
+                        {
+                            string trimmedName = line.Replace(line.Substring(0, 17), "");
+
+                            SetServerText(trimmedName.Substring(1, trimmedName.Length - 3).ToString());
+                        }
+                    }
+                }
+
+                //close the file
+                tempFile.Close();
+                tempFile.Dispose();
+
+                string lastWriteDate = System.IO.File.GetLastWriteTime(lblFileNamePath.Text).ToString();
+
+                SetTimeText(lastWriteDate.Substring(0, lastWriteDate.Length).ToString());
+
+                // The temporary copy is deleted only when parsing succeeded; any earlier exception
+                // leaves temp.txt behind.
+                File.Delete(lblFileNamePath.Text.Replace(Environment.UserName + ".DayZProfile", "temp.txt"));
+            }
+            catch (Exception e)
+            {
+            }
+        }
+
+        private void btnSetFileInfo_Click_1(object sender, EventArgs e)
+        {
+            SetFileLocation();
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            Application.Exit();
+        }
+
+        private void btnSetServer_Click(object sender, EventArgs e)
+        {
+            // "No File Set" is the designer's initial label text, meaning no profile has been
+            // resolved yet.
+            if (lblFileNamePath.Text == "No File Set")
+            {
+                FileLocationExists();
+                SetServerInfo();
+            }
+            else
+            {
+                SetServerInfo();
+            }
+        }
+
+        private void btnCopyIP_Click(object sender, EventArgs e)
+        {
+            Clipboard.SetText(lblServerIP.Text, TextDataFormat.Text);
+        }
+
+        private void btnCopyServer_Click(object sender, EventArgs e)
+        {
+            Clipboard.SetText(lblServerName.Text, TextDataFormat.Text);
+        }
+
+
+        public void CreateFileWatcher(string path)
+        {
+            // Create a new FileSystemWatcher and set its properties.
+            FileSystemWatcher watcher = new FileSystemWatcher();
+            watcher.Path = path;
+
+            /* Watch for changes in LastWrite times. */
+            watcher.NotifyFilter = NotifyFilters.LastWrite;
+
+            //look for DayZLast profile files only
+            watcher.Filter = Environment.UserName + ".DayZProfile";
+
+            // Add event handlers.
+            watcher.Changed += new FileSystemEventHandler(OnChanged);
+
+            // Begin watching.
+            watcher.EnableRaisingEvents = true;
+        }
+
+        // Define the event handlers.
+        private void OnChanged(object source, FileSystemEventArgs e)
+        {
+            //sleep on thread to give DayZLast time to write file
+            Thread.Sleep(5000);
+
+            SetServerInfo();
+        }
+
+        private void btnDonate_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                Process.Start("https://www.paypal.com/cgi-bin/webscr");
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Something went wrong! Rest assured the cleanup monkeys have been sent!", "Woops!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+        }
+
+    }
+}
