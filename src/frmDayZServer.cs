@@ -145,14 +145,14 @@ namespace DayZLast_Server
             try
             {
                 // The profile is read through a copy named temp.txt beside it, so the game's own
-                // file is not held open while this reads it. The copy path is built by replacing
-                // the user-name file name, so a profile picked by hand under another name maps to
-                // itself and the copy overwrites the source.
-                File.Copy(lblFileNamePath.Text, lblFileNamePath.Text.Replace(Environment.UserName + ".DayZProfile", "temp.txt"), true);
+                // file is not held open while this reads it, whatever the profile is called.
+                string szTempFile = Path.Combine(Path.GetDirectoryName(lblFileNamePath.Text), "temp.txt");
+
+                File.Copy(lblFileNamePath.Text, szTempFile, true);
 
                 string line;  // Read and process lines from the file until the end of the 
                 // file is reached.
-                StreamReader tempFile = new StreamReader(lblFileNamePath.Text.Replace(Environment.UserName + ".DayZProfile", "temp.txt"));
+                StreamReader tempFile = new StreamReader(szTempFile);
                 while ((line = tempFile.ReadLine()) != null)
                 {
                     // Lines shorter than 18 chars are skipped so both Substring(0, 17) probes stay
@@ -187,7 +187,7 @@ namespace DayZLast_Server
 
                 // The temporary copy is deleted only when parsing succeeded; any earlier exception
                 // leaves temp.txt behind.
-                File.Delete(lblFileNamePath.Text.Replace(Environment.UserName + ".DayZProfile", "temp.txt"));
+                File.Delete(szTempFile);
             }
             catch (Exception e)
             {
