@@ -20,7 +20,9 @@ namespace DayZLast_Server
             FileLocationExists();
             SetServerInfo();
 
-            lblTimeStamp.Text = (System.IO.File.GetLastWriteTime(lblFileNamePath.Text).ToString());
+            // With no profile set the label keeps its "No File Set".
+            if (File.Exists(lblFileNamePath.Text))
+                lblTimeStamp.Text = (System.IO.File.GetLastWriteTime(lblFileNamePath.Text).ToString());
 
             // The watcher fires only for <UserName>.DayZProfile in Documents\DayZ, even if a
             // different file was chosen in the dialog.
