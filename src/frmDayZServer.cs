@@ -113,9 +113,8 @@ namespace DayZLast_Server
                 FileStream fileStream = new FileStream(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\DayZ\\DayZServer.log", FileMode.Open, FileAccess.Write, FileShare.ReadWrite);
                 StreamWriter streamWriter = new StreamWriter(fileStream);
 
-                // Writing starts at offset 0 without truncation, so text overwrites the start of
-                // the log and any longer old content stays after it.
-                streamWriter.BaseStream.Seek(0, SeekOrigin.Begin);
+                // Each line is added at the end of the log.
+                streamWriter.BaseStream.Seek(0, SeekOrigin.End);
                 streamWriter.WriteLine(szText);
 
                 streamWriter.Close();
