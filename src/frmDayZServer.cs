@@ -153,34 +153,33 @@ namespace DayZLast_Server
 
                 string line;  // Read and process lines from the file until the end of the 
                 // file is reached.
-                StreamReader tempFile = new StreamReader(szTempFile);
-                while ((line = tempFile.ReadLine()) != null)
+                // The reader is closed even when a line cannot be parsed.
+                using (StreamReader tempFile = new StreamReader(szTempFile))
                 {
-                    // Lines shorter than 18 chars are skipped so both Substring(0, 17) probes stay
-                    // in range; a shorter line would throw and the empty catch would silently end
-                    // the whole update.
-                    if (line.Length >= 18)
+                    while ((line = tempFile.ReadLine()) != null)
                     {
-                        if (line.Substring(0, 13) == "lastMPServer=")
+                        // Lines shorter than 18 chars are skipped so both Substring(0, 17) probes stay
+                        // in range; a shorter line would throw and the empty catch would silently end
+                        // the whole update.
+                        if (line.Length >= 18)
                         {
-                            string trimmedIP = line.Replace(line.Substring(0, 13), "");
+                            if (line.Substring(0, 13) == "lastMPServer=")
+                            {
+                                string trimmedIP = line.Replace(line.Substring(0, 13), "");
 
-                            SetIPText(trimmedIP.Substring(1, trimmedIP.Length - 3).ToString());
-                        }
-                        // Checked independently of the lastMPServer= test; the two keys differ at
-                        // character 13, so one line never matches both.
-                        if (line.Substring(0, 17) == "lastMPServerName=")
-                        {
-                            string trimmedName = line.Replace(line.Substring(0, 17), "");
+                                SetIPText(trimmedIP.Substring(1, trimmedIP.Length - 3).ToString());
+                            }
+                            // Checked independently of the lastMPServer= test; the two keys differ at
+                            // character 13, so one line never matches both.
+                            if (line.Substring(0, 17) == "lastMPServerName=")
+                            {
+                                string trimmedName = line.Replace(line.Substring(0, 17), "");
 
-                            SetServerText(trimmedName.Substring(1, trimmedName.Length - 3).ToString());
+                                SetServerText(trimmedName.Substring(1, trimmedName.Length - 3).ToString());
+                            }
                         }
                     }
                 }
-
-                //close the file
-                tempFile.Close();
-                tempFile.Dispose();
 
                 string lastWriteDate = System.IO.File.GetLastWriteTime(lblFileNamePath.Text).ToString();
 
