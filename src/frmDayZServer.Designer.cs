@@ -17,6 +17,10 @@ namespace DayZLast_Server
             {
                 components.Dispose();
             }
+            if (disposing && (watcher != null))
+            {
+                watcher.Dispose();
+            }
             base.Dispose(disposing);
         }
 

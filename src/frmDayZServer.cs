@@ -9,6 +9,8 @@ namespace DayZLast_Server
 {
     public partial class frmDayZServer : Form
     {
+        private FileSystemWatcher watcher;
+
         /// <summary>
         /// Order matters: the profile path must be resolved before SetServerInfo and the timestamp
         /// read, since both read lblFileNamePath.Text.
@@ -233,7 +235,7 @@ namespace DayZLast_Server
         public void CreateFileWatcher(string path)
         {
             // Create a new FileSystemWatcher and set its properties.
-            FileSystemWatcher watcher = new FileSystemWatcher();
+            watcher = new FileSystemWatcher();
             watcher.Path = path;
 
             /* Watch for changes in LastWrite times. */

@@ -1,33 +1,17 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
-using Xunit.Abstractions;
-using Xunit.Sdk;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace DayZLast_Server.Tests
 {
     /// <summary>
-    /// Every form's watcher stays on Mono's one polling thread, and one of a closed form blocks
-    /// that thread at its next Invoke: the watcher's test runs first, before any form is closed.
-    /// </summary>
-    public class WatcherTestFirst : ITestCaseOrderer
-    {
-        public IEnumerable<TTestCase> OrderTestCases<TTestCase>(IEnumerable<TTestCase> testCases) where TTestCase : ITestCase
-        {
-            return testCases.OrderBy(t => t.TestMethod.Method.Name != "RewrittenProfileRefreshesTheLabelsByItself");
-        }
-    }
-
-    /// <summary>
     /// Runs the real form under Mono (README's test command: MONO_IOMAP=all, MONO_MANAGED_WATCHER=1,
     /// HOME pointed at a temporary folder, Xvfb).
     /// </summary>
-    [TestCaseOrderer("DayZLast_Server.Tests.WatcherTestFirst", "DayZLast_Server.Tests")]
     public class frmDayZServerTests : IDisposable
     {
         private const string szIP = "203.0.113.7:2302";
