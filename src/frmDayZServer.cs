@@ -12,8 +12,8 @@ namespace DayZLast_Server
         private FileSystemWatcher watcher;
 
         /// <summary>
-        /// Order matters: the profile path must be resolved before SetServerInfo and the timestamp
-        /// read, since both read lblFileNamePath.Text.
+        /// Order matters: the profile path must be resolved before SetServerInfo, the timestamp
+        /// read and CreateFileWatcher, since all three read lblFileNamePath.Text.
         /// </summary>
         public frmDayZServer()
         {
@@ -26,8 +26,8 @@ namespace DayZLast_Server
             if (File.Exists(lblFileNamePath.Text))
                 lblTimeStamp.Text = (System.IO.File.GetLastWriteTime(lblFileNamePath.Text).ToString());
 
-            // The watcher fires only for <UserName>.DayZProfile in Documents\DayZ, even if a
-            // different file was chosen in the dialog.
+            // The watcher fires for the profile chosen in the dialog, or else for
+            // <UserName>.DayZProfile in Documents\DayZ.
             CreateFileWatcher(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\DayZ");
         }
 
@@ -102,6 +102,13 @@ namespace DayZLast_Server
             if (openDayZProfile.ShowDialog() == DialogResult.OK)
             {
                 lblFileNamePath.Text = openDayZProfile.FileName;
+
+                // A watcher that is already running moves to the chosen profile.
+                if (watcher != null)
+                {
+                    watcher.Dispose();
+                    CreateFileWatcher(szDayZLocation);
+                }
             }
         }
 
@@ -243,6 +250,13 @@ namespace DayZLast_Server
 
             //look for DayZLast profile files only
             watcher.Filter = Environment.UserName + ".DayZProfile";
+
+            // A profile chosen by hand is watched under its own name, in its own folder.
+            if (File.Exists(lblFileNamePath.Text))
+            {
+                watcher.Path = Path.GetDirectoryName(lblFileNamePath.Text);
+                watcher.Filter = Path.GetFileName(lblFileNamePath.Text);
+            }
 
             // Add event handlers.
             watcher.Changed += new FileSystemEventHandler(OnChanged);
