@@ -24,7 +24,7 @@ namespace DayZLast_Server
 
             // With no profile set the label keeps its "No File Set".
             if (File.Exists(lblFileNamePath.Text))
-                lblTimeStamp.Text = (System.IO.File.GetLastWriteTime(lblFileNamePath.Text).ToString());
+                lblTimeStamp.Text = System.IO.File.GetLastWriteTime(lblFileNamePath.Text).ToString();
 
             // The watcher fires for the profile chosen in the dialog, or else for
             // <UserName>.DayZProfile in Documents\DayZ.
@@ -176,7 +176,7 @@ namespace DayZLast_Server
                             {
                                 string trimmedIP = line.Replace(line.Substring(0, 13), "");
 
-                                SetIPText(trimmedIP.Substring(1, trimmedIP.Length - 3).ToString());
+                                SetIPText(trimmedIP.Substring(1, trimmedIP.Length - 3));
                             }
                             // Checked independently of the lastMPServer= test; the two keys differ at
                             // character 13, so one line never matches both.
@@ -184,7 +184,7 @@ namespace DayZLast_Server
                             {
                                 string trimmedName = line.Replace(line.Substring(0, 17), "");
 
-                                SetServerText(trimmedName.Substring(1, trimmedName.Length - 3).ToString());
+                                SetServerText(trimmedName.Substring(1, trimmedName.Length - 3));
                             }
                         }
                     }
@@ -192,7 +192,7 @@ namespace DayZLast_Server
 
                 string lastWriteDate = System.IO.File.GetLastWriteTime(lblFileNamePath.Text).ToString();
 
-                SetTimeText(lastWriteDate.Substring(0, lastWriteDate.Length).ToString());
+                SetTimeText(lastWriteDate);
 
                 // The temporary copy is deleted only when parsing succeeded; any earlier exception
                 // leaves temp.txt behind.
