@@ -198,7 +198,7 @@ namespace DayZLast_Server
                 // leaves temp.txt behind.
                 File.Delete(szTempFile);
             }
-            catch (Exception e)
+            catch (Exception)
             {
             }
         }
@@ -280,7 +280,7 @@ namespace DayZLast_Server
             {
                 Process.Start("https://www.paypal.com/cgi-bin/webscr");
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 MessageBox.Show("Something went wrong! Rest assured the cleanup monkeys have been sent!", "Woops!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
