@@ -54,7 +54,7 @@ namespace DayZLast_Server
             this.btnSetFileInfo.TabIndex = 0;
             this.btnSetFileInfo.Text = "Set &File Info";
             this.btnSetFileInfo.UseVisualStyleBackColor = true;
-            this.btnSetFileInfo.Click += new System.EventHandler(this.btnSetFileInfo_Click_1);
+            this.btnSetFileInfo.Click += new System.EventHandler(this.btnSetFileInfo_Click);
             // 
             // btnCancel
             // 

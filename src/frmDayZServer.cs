@@ -203,7 +203,7 @@ namespace DayZLast_Server
             }
         }
 
-        private void btnSetFileInfo_Click_1(object sender, EventArgs e)
+        private void btnSetFileInfo_Click(object sender, EventArgs e)
         {
             SetFileLocation();
         }
