@@ -190,9 +190,7 @@ namespace DayZLast_Server
                     }
                 }
 
-                string lastWriteDate = System.IO.File.GetLastWriteTime(lblFileNamePath.Text).ToString();
-
-                SetTimeText(lastWriteDate);
+                SetTimeText(System.IO.File.GetLastWriteTime(lblFileNamePath.Text).ToString());
 
                 // The temporary copy is deleted only when parsing succeeded; any earlier exception
                 // leaves temp.txt behind.
